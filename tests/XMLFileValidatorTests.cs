@@ -1,6 +1,5 @@
 using System.IO;
 using Xunit;
-using XML_File_Validator;
 
 namespace XML_File_Validator.Tests
 {
