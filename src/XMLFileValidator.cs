@@ -199,10 +199,9 @@ namespace XML_File_Validator
          string line, pos, msg;
          
          //setup the data
-         int lineNumber = args.Exception.LineNumber;
-         line = lineNumber.ToString();
+         line = args.Exception.LineNumber.ToString();
          pos = args.Exception.LinePosition.ToString();
-         msg = "Data Error: " + args.Exception.Message.ToString();
+         msg = "Data Error: " + args.Exception.Message;
 
          //add the information to the list
          AddValidationError(line, pos, msg);
