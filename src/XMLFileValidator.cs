@@ -118,8 +118,6 @@ namespace XML_File_Validator
                new XmlParserContext(null, myXmlNamespaceManager,
                   null, XmlSpace.None);
 
-            XmlTextReader myXMLSchemaTextReader = null;
-
             //creating a reader
             Assembly myAssemblyToRead = Assembly.GetAssembly(this.GetType());
             // The resource name is "XML_File_Validator.Schemas." plus the schema file name, so a
@@ -129,7 +127,7 @@ namespace XML_File_Validator
                myAssemblyToRead.GetManifestResourceStream(
                   "XML_File_Validator.Schemas." + FileSchemaName))
             {
-               using (myXMLSchemaTextReader =
+               using (XmlTextReader myXMLSchemaTextReader =
                new XmlTextReader(myStreamFromAssembly))
                {
                   // The schema is loaded under the same target namespace that the parser context
@@ -212,8 +210,7 @@ namespace XML_File_Validator
 
       private void AddValidationError(string lineNumber, string linePosition, string message)
       {
-         ValidationErrorStruct myValidationError;
-         myValidationError = new ValidationErrorStruct();
+         ValidationErrorStruct myValidationError = new ValidationErrorStruct();
          myValidationError.LineNumber = lineNumber;
          myValidationError.LinePosition = linePosition;
          myValidationError.Message = message;
